@@ -75,7 +75,7 @@ namespace FontSync
 			IUIService uiService;
 			if (this.form.Site != null)
 			{
-				uiService = (this.form.Site.GetService(typeof(IUIService)) as IUIService);
+				uiService = this.form.Site.GetService(typeof(IUIService)) as IUIService;
 			}
 			else
 			{
@@ -84,7 +84,7 @@ namespace FontSync
 			Font font;
 			// No site, no IUIService, or a "DialogFont" style that is not a Font leaves the form's
 			// font unchanged.
-			if (uiService == null || (font = (uiService.Styles["DialogFont"] as Font)) == null)
+			if (uiService == null || (font = uiService.Styles["DialogFont"] as Font) == null)
 			{
 				return;
 			}
