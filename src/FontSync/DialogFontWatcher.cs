@@ -19,7 +19,7 @@ namespace FontSync
 			this.form = form;
 			// SystemEvents is static and keeps this instance reachable through the handler until
 			// Dispose removes it.
-			SystemEvents.UserPreferenceChanged += new UserPreferenceChangedEventHandler(this.OnUserPreferenceChanged);
+			SystemEvents.UserPreferenceChanged += this.OnUserPreferenceChanged;
 		}
 
 		public ISite Site
@@ -46,7 +46,7 @@ namespace FontSync
 					EventHandler updated = (EventHandler)Delegate.Combine(previous, value);
 					// Retries until no other thread has replaced the delegate since it was read,
 					// so concurrent add or remove calls never lose a subscriber.
-					current = Interlocked.CompareExchange<EventHandler>(ref this.disposedHandler, updated, previous);
+					current = Interlocked.CompareExchange(ref this.disposedHandler, updated, previous);
 				}
 				while (current != previous);
 			}
@@ -58,7 +58,7 @@ namespace FontSync
 				{
 					previous = current;
 					EventHandler updated = (EventHandler)Delegate.Remove(previous, value);
-					current = Interlocked.CompareExchange<EventHandler>(ref this.disposedHandler, updated, previous);
+					current = Interlocked.CompareExchange(ref this.disposedHandler, updated, previous);
 				}
 				while (current != previous);
 			}
@@ -95,7 +95,7 @@ namespace FontSync
 		{
 			if (disposing)
 			{
-				SystemEvents.UserPreferenceChanged -= new UserPreferenceChangedEventHandler(this.OnUserPreferenceChanged);
+				SystemEvents.UserPreferenceChanged -= this.OnUserPreferenceChanged;
 				if (this.disposedHandler != null)
 				{
 					this.disposedHandler(this, EventArgs.Empty);
